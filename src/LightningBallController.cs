@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class LightningBallController : MonoBehaviour {
+
+	// Explode and be gone
+	public void Explode () {
+		gameObject.SetActive(false);
+	}
+}
