@@ -61,7 +61,7 @@ public class MonoBehaviour {
 
 public class Rigidbody : MonoBehaviour {
 	public Vector3 velocity;
-	public bool IsSleeping() => velocity.LengthSquared() / 2 < .005f;
+	public bool IsSleeping() => velocity.sqrMagnitude / 2 < .005f;
 }
 
 public class Collision {
